@@ -197,7 +197,7 @@ internal class BasePagePainter
                 PStringFormats.BottomRight);
 
             Grafix.DrawString(
-                Toon.Bedrag(table.VatTotal, true),
+                Toon.Bedrag(table.Total, true),
                 Style.GetFont(),
                 Style.GetBrush(),
                 x2,
