@@ -1,4 +1,5 @@
 using UglyToad.PdfPig;
+using UglyToad.PdfPig.Content;
 using ValraLin.PDF;
 using ValraLin.PDF.Models;
 
@@ -43,14 +44,29 @@ internal static class InvoicePdf
         };
     }
 
+    public static List<Page> Read(InvoiceDocument document)
+    {
+        using var stream = new MemoryStream();
+        document.Create().Save(stream);
+        return PdfDocument.Open(stream.ToArray()).GetPages().ToList();
+    }
+
     /// <summary>
     /// The text of each page in drawing order: each drawn string stands whole.
     /// </summary>
     public static List<string> Pages(InvoiceDocument document)
     {
-        using var stream = new MemoryStream();
-        document.Create().Save(stream);
-        using var pdf = PdfDocument.Open(stream.ToArray());
-        return pdf.GetPages().Select(page => page.Text).ToList();
+        return Read(document).Select(page => page.Text).ToList();
+    }
+
+    /// <summary>
+    /// Adds lines named "Regel 01", "Regel 02" … on the invoice date.
+    /// </summary>
+    public static void AddLines(InvoiceDocument document, int count)
+    {
+        for (var i = 1; i <= count; i++)
+        {
+            document.Lines.Add(Line($"Regel {i:00}"));
+        }
     }
 }

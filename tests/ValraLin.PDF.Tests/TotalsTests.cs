@@ -16,4 +16,21 @@ public class TotalsTests
             "Totaal excl. BTW:€ 116,00" + "9,0 % BTW:€ 2,25" + "21,0 % BTW:€ 19,11" + "Totaal incl BTW:€ 137,36",
             page);
     }
+
+    [Fact]
+    public void WithoutTaxShowsOneTotalNoVatColumnAndThePaymentTerm()
+    {
+        var document = InvoicePdf.New(useTax: false);
+        document.Lines.Add(InvoicePdf.Line("Advieswerk", 2, 45.50m, 0));
+
+        var page = Assert.Single(InvoicePdf.Pages(document));
+
+        Assert.Contains("OmschrijvingAantalStukprijsBedrag", page);
+        Assert.Contains("Advieswerk2,00€ 45,50€ 91,00", page);
+        Assert.Contains("Totaal:€ 91,00", page);
+        Assert.DoesNotContain("BTW:€", page);
+        Assert.Contains(
+            "Het totaalbedrag dient binnen 14 dagen na factuurdatum te zijn bijgeschreven op onze bankrekening.",
+            page);
+    }
 }
