@@ -24,6 +24,8 @@ public class TableTests
         // One line on another day gives every row its date.
         Assert.Contains("2026-12-01 : Installatie3,00€ 60,0021,0 %€ 180,00", page);
         Assert.Contains("Kilometers120,00€ 0,1921,0 %€ 22,80", page);
+        // The kilometers count in the totals at the line's VAT rate.
+        Assert.Contains("Totaal excl. BTW:€ 237,80" + "9,0 % BTW:€ 2,25" + "21,0 % BTW:€ 44,69" + "Totaal incl BTW:€ 284,74", page);
         Assert.Contains("2026-12-01 : Handleiding1,00€ 25,009,0 %€ 25,00", page);
         Assert.Contains("Gedrukt in Caf NoordInclusief verzending", page);
         Assert.Contains("2026-11-28 : Ondersteuning", page);

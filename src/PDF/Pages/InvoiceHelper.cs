@@ -99,10 +99,19 @@ internal class InvoiceHelper
                 tableRow.Rows.Add(row);
             }
 
-            // Mileage is printed at a fixed 0.19 per kilometre, e.g. 120 km gives 22.80. That
-            // amount is not added to table.Total or VatTotal.
+            // Mileage is charged at a fixed 0.19 per kilometre, e.g. 120 km gives 22.80, at the
+            // line's VAT rate, and counts in table.Total and the VAT totals.
             if (Invoice.ChargeKilometers && (line.Kilometers > 0f))
             {
+                var kilometerMoney = line.Kilometers * 0.19;
+                table.Total += kilometerMoney;
+                if (line.VatPercentage > 0)
+                {
+                    var kilometerVat = kilometerMoney * line.VatPercentage / 100;
+                    table.VatTotal += kilometerVat;
+                    table.VatDictionary[line.VatPercentage] += kilometerVat;
+                }
+
                 Row row2 = new(RowType.Kilometers, 20.0);
                 AddNewTableCell(row2, headerRow, "Kilometers");
                 AddNewTableCell(row2, headerRow, Toon.Aantal(line.Kilometers), CellType.Number);

@@ -69,7 +69,7 @@ namespace ValraLin.NetCore.PDF.Pages
 
             foreach (InvoiceRecord line in InvoiceDocument.Lines)
             {
-                if (line.VatPercentage > 0f)
+                if (line.VatPercentage > 0)
                 {
                     // Only positive rates are collected, so zero-rate lines never get a key in
                     // VatDictionary.
@@ -113,19 +113,28 @@ namespace ValraLin.NetCore.PDF.Pages
                     tableRow.Rows.Add(row1);
                 }
 
-                if (Invoice.ChargeKilometers && line.Kilometers > 0f)
+                if (Invoice.ChargeKilometers && line.Kilometers > 0)
                 {
+                    double kilometerMoney = (double)(line.Kilometers * 0.19m);
+                    table.Total += kilometerMoney;
+                    if (line.VatPercentage > 0)
+                    {
+                        double kilometerVat = (double)(line.Kilometers * 0.19m * (line.VatPercentage / 100));
+                        table.VatTotal += kilometerVat;
+                        table.VatDictionary[line.VatPercentage] += kilometerVat;
+                    }
+
                     Row row4 = new(RowType.Kilometers, 20.0);
                     AddNewTableCell(row4, headerRow, "Kilometers");
                     AddNewTableCell(row4, headerRow, Toon.Aantal(line.Kilometers), CellType.Number);
                     // Mileage uses a fixed rate of 0.19 per kilometer, e.g. 120 km gives 22.80;
-                    // this amount is not added to Total or VatTotal.
+                    // this amount is added to Total and, at the line's rate, to VatTotal.
                     AddNewTableCell(row4, headerRow, Toon.Bedrag(0.19), CellType.Money);
                     if (InvoiceDocument.Company.UseTax)
                     {
                         AddNewTableCell(row4, headerRow, Toon.Percentage(line.VatPercentage), CellType.Number);
                     }
-                    AddNewTableCell(row4, headerRow, Toon.Bedrag(line.Kilometers * 0.19), CellType.Money);
+                    AddNewTableCell(row4, headerRow, Toon.Bedrag(line.Kilometers * 0.19m), CellType.Money);
                     tableRow.Rows.Add(row4);
                 }
 
