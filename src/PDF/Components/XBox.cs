@@ -43,8 +43,8 @@ namespace ValraLin.PDF.Components
                 if (Outline > 0)
                 {
                     var p = new DPen(Style.ColorN.D, Outline);
-                    gfx.DrawLine(p, X, VerticalPosition, Width, VerticalPosition);
-                    gfx.DrawLine(p, X, VerticalPosition, Width, VerticalPosition);
+                    gfx.DrawLine(p, X, VerticalPosition, X + Width, VerticalPosition);
+                    gfx.DrawLine(p, X, VerticalPosition + Height, X + Width, VerticalPosition + Height);
 
                 }
             }

@@ -44,7 +44,7 @@ public class XBox
             return;
 
         DPen outlinePen = new(Style.ColorN.D, Outline);
-        gfx.DrawLine(outlinePen, X, VerticalPosition, Width, VerticalPosition);
-        gfx.DrawLine(outlinePen, X, VerticalPosition, Width, VerticalPosition);
+        gfx.DrawLine(outlinePen, X, VerticalPosition, X + Width, VerticalPosition);
+        gfx.DrawLine(outlinePen, X, VerticalPosition + Height, X + Width, VerticalPosition + Height);
     }
 }
