@@ -231,7 +231,7 @@ namespace ValraLin.NetCore.PDF.Styling
             if (Page.Parent.Company.UseTax)
             {
                 Grafix.DrawString("Totaal excl. BTW:", Style.GetFont(), Style.GetBrush(), xmaxtotaleninclbtw, y, PStringFormats.BottomRight);
-                Grafix.DrawString(Toon.Bedrag(table.VatTotal, true), Style.GetFont(), Style.GetBrush(), xmaxtotaal, y, PStringFormats.BottomRight);
+                Grafix.DrawString(Toon.Bedrag(table.Total, true), Style.GetFont(), Style.GetBrush(), xmaxtotaal, y, PStringFormats.BottomRight);
 
                 // VAT lines print in ascending rate order.
                 foreach (var k in table.VatDictionary.OrderBy(k => k.Key))
