@@ -51,7 +51,6 @@ public class ToonTests
         Assert.Equal("0 kB", Toon.BestandGrootte(null));
         Assert.Equal("512 B", Toon.BestandGrootte(512));
         Assert.Equal("1 kB", Toon.BestandGrootte(1536));
-        // Megabytes take the current culture's decimal separator.
-        Assert.Equal($"{3.0:N1} MB", Toon.BestandGrootte(3 * 1024 * 1024));
+        Assert.Equal("3,0 MB", Toon.BestandGrootte(3 * 1024 * 1024));
     }
 }

@@ -103,7 +103,7 @@ namespace ValraLin.PDF.Layout
         public static string BestandGrootte (long? size)
         {
             // Sizes are in 1024 steps. 1536 → "1 kB" (whole kB, rounded down); 3 145 728 → "3,0
-            // MB" with the current culture's separator.
+            // MB" with the Dutch decimal comma.
             if (size == null | size == 0)
                 return "0 kB";
             long k = Safe.Long(size);
@@ -116,7 +116,7 @@ namespace ValraLin.PDF.Layout
             {
                 return $"{k/ 1024:N0} kB";
             }
-            return $"{k / 1024d / 1024d:N1} MB";
+            return (k / 1024d / 1024d).ToString("N1", Dutch) + " MB";
         }
 
     }

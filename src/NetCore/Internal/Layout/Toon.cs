@@ -101,7 +101,7 @@ internal static class Toon
             return $"{oSize / 1024:N0} kB";
         }
 
-        // The divisions are whole-number divisions, so the MB value always ends in ",0".
-        return $"{oSize / 1024 / 1024:N1} MB";
+        // One decimal with a Dutch comma, e.g. 1 992 294 bytes prints "1,9 MB".
+        return (oSize / 1024d / 1024d).ToString("N1", Dutch) + " MB";
     }
 }

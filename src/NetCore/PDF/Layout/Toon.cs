@@ -131,6 +131,6 @@ internal static class Toon
         if (size / 1024 < 1024)
             return $"{tmpsize / 1024:N0} kB";
 
-        return $"{tmpsize / 1024d / 1024d:N1} MB";
+        return (tmpsize / 1024d / 1024d).ToString("N1", Dutch) + " MB";
     }
 }
