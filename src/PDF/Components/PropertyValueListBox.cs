@@ -44,12 +44,14 @@ namespace ValraLin.PDF.Components
                     continue;
                 }
 
-                // This prefixes the stored Value, so each extra Paint call adds another ": ".
+                // The ": " prefix is for this paint only; the stored Value is put back after it.
+                var value = item.Value;
                 if(Colon && !string.IsNullOrWhiteSpace(item.Name)) {
                     item.Value = ": " + item.Value;
                 }
 
                 item.Paint(gfx);
+                item.Value = value;
 
                 vp += lineheight;
             }

@@ -15,7 +15,7 @@ internal class DocumentStyle
 {
     public string FontName { get; set; } = "Arial";
     public double FontSize { get; set; } = 12f;
-    public PFontStyle FontStyle;
+    public PFontStyle FontStyle { get; set; }
 
     public DocumentStyle()
     {

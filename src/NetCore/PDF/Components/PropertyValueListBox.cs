@@ -41,12 +41,13 @@ internal class PropertyValueListBox : XBox
                 continue;
             }
 
-            // The colon is prepended to the stored Value, so painting the same list twice adds it
-            // twice.
+            // The colon is prepended for this paint only; the stored Value is put back after it.
+            var value = propertyValue.Value;
             if (Colon && !string.IsNullOrWhiteSpace(propertyValue.Name))
                 propertyValue.Value = ": " + propertyValue.Value;
 
             propertyValue.Paint(gfx);
+            propertyValue.Value = value;
             y += height;
         }
     }

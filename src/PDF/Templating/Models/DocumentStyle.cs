@@ -14,7 +14,7 @@ internal class DocumentStyle
     #region Fonts
 
     public string FontName { get; set; } = "Arial";
-    public PFontStyle FontStyle;
+    public PFontStyle FontStyle { get; set; }
     public double FontSize { get; set; } = 12;
 
     #endregion

@@ -20,7 +20,7 @@ namespace ValraLin.NetCore.PDF.Templating.Models
 
         public double FontSize { get; set; } = 12;
 
-        public PFontStyle FontStyle;
+        public PFontStyle FontStyle { get; set; }
 
         #endregion
 
