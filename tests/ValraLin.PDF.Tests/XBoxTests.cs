@@ -22,7 +22,7 @@ public class XBoxTests
 
         var pdfPage = PdfDocument.Open(stream.ToArray()).GetPage(1);
         // Each stroked line as left, right and its distance from the top of the page.
-        var lines = pdfPage.ExperimentalAccess.Paths.Where(path => path.IsStroked)
+        var lines = pdfPage.Paths.Where(path => path.IsStroked)
             .Select(path => path.GetBoundingRectangle()!.Value)
             .Select(line => (Math.Round(line.Left), Math.Round(line.Right), Math.Round(pdfPage.Height - line.Bottom)));
 
