@@ -121,7 +121,7 @@ internal class InvoiceHelper
                     AddNewTableCell(row2, headerRow, Toon.Percentage(line.VatPercentage), CellType.Number);
                 }
 
-                AddNewTableCell(row2, headerRow, Toon.Bedrag(line.Kilometers * 0.19), CellType.Money);
+                AddNewTableCell(row2, headerRow, Toon.Bedrag(kilometerMoney), CellType.Money);
                 tableRow.Rows.Add(row2);
             }
 

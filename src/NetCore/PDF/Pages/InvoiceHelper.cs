@@ -115,11 +115,11 @@ namespace ValraLin.NetCore.PDF.Pages
 
                 if (Invoice.ChargeKilometers && line.Kilometers > 0)
                 {
-                    double kilometerMoney = (double)(line.Kilometers * 0.19m);
-                    table.Total += kilometerMoney;
+                    decimal kilometerMoney = line.Kilometers * 0.19m;
+                    table.Total += (double)kilometerMoney;
                     if (line.VatPercentage > 0)
                     {
-                        double kilometerVat = (double)(line.Kilometers * 0.19m * (line.VatPercentage / 100));
+                        double kilometerVat = (double)(kilometerMoney * (line.VatPercentage / 100));
                         table.VatTotal += kilometerVat;
                         table.VatDictionary[line.VatPercentage] += kilometerVat;
                     }
@@ -134,7 +134,7 @@ namespace ValraLin.NetCore.PDF.Pages
                     {
                         AddNewTableCell(row4, headerRow, Toon.Percentage(line.VatPercentage), CellType.Number);
                     }
-                    AddNewTableCell(row4, headerRow, Toon.Bedrag(line.Kilometers * 0.19m), CellType.Money);
+                    AddNewTableCell(row4, headerRow, Toon.Bedrag(kilometerMoney), CellType.Money);
                     tableRow.Rows.Add(row4);
                 }
 
